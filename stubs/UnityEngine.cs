@@ -53,7 +53,7 @@ namespace UnityEngine
 
         // Any field other than SDK_INT, such as currentActivity, is a stand-in object.
         public T GetStatic<T>(string fieldName) => (T)(fieldName == "SDK_INT"
-            ? int.Parse(Environment.GetEnvironmentVariable("ANDROID_SDK_INT") ?? throw new InvalidOperationException("Set ANDROID_SDK_INT."))
+            ? int.Parse(Environment.GetEnvironmentVariable("ANDROID_SDK_INT"))
             : (object)new AndroidJavaObject());
     }
 }
