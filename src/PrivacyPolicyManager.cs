@@ -56,8 +56,6 @@ namespace Brarorix.Top.Common.PrivacyPolicy
             int sdkVersion = 0;
             using (AndroidJavaClass buildVersionClass = new AndroidJavaClass("android.os.Build$VERSION"))
             {
-                // This result is discarded; the next line reads SDK_INT again and keeps it.
-                buildVersionClass.GetStatic<int>("SDK_INT");
                 sdkVersion = buildVersionClass.GetStatic<int>("SDK_INT");
             }
             // API level 26 and above only sends the task to the background; older levels quit the
