@@ -51,9 +51,7 @@ namespace Brarorix.Top.Common.PrivacyPolicy
 
         public void CloseButtonClicked()
         {
-            // Stays 0 if the Java call throws before assignment; 0 is below 26, so the code falls
-            // through to Application.Quit.
-            int sdkVersion = 0;
+            int sdkVersion;
             using (AndroidJavaClass buildVersionClass = new AndroidJavaClass("android.os.Build$VERSION"))
             {
                 sdkVersion = buildVersionClass.GetStatic<int>("SDK_INT");
